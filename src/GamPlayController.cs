@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GamPlayController : MonoBehaviour
+{
+	public GameObject[] Players;
+}

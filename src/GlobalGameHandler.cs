@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GlobalGameHandler : MonoBehaviour
+{
+	public static bool LevelSuccessFlag, LevelOverFlag;
+}
