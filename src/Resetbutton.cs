@@ -34,7 +34,7 @@ public class Resetbutton : MonoBehaviour
         StartCoroutine(RestButtonCorutine());
         MRigbody.transform.position = new Vector3(MRigbody.transform.position.x, MRigbody.transform.position.y + 3, MRigbody.transform.position.z);
         MRigbody.GetComponent<Rigidbody>().AddForce(Vector3.up * 500000f);
-        MRigbody.GetComponent<Rigidbody>().MoveRotation(Quaternion.Euler(0, transform.eulerAngles.y, 0));
+        MRigbody.GetComponent<Rigidbody>().MoveRotation(Quaternion.Euler(0, MRigbody.transform.eulerAngles.y, 0));
         resetTime = 2.0f;
     }
     

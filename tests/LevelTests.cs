@@ -23,10 +23,10 @@ public class LevelTests
 		Engine.Play(2.9f);
 		Assert.Null(reset.MRigbody);
 		Engine.Play(0.2f);
-		car.transform.eulerAngles = new Vector3(0, 0, 180);
+		car.transform.eulerAngles = new Vector3(0, 90, 180);
 		reset.ResetCar();
 		Assert.Equal(new Vector3(0, 3, 0), car.transform.position);
-		Assert.Equal(new Vector3(0, 0, 0), car.transform.eulerAngles);
+		Assert.Equal(new Vector3(0, 90, 0), car.transform.eulerAngles);
 		Assert.True(car.GetComponent<Rigidbody>().velocity.y > 0);
 		Engine.Play(1.9f);
 		Assert.False(reset.btn.interactable);
