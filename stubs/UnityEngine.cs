@@ -54,7 +54,6 @@ public class Component : Object
 {
 	public GameObject gameObject;
 
-	public Transform transform => gameObject.transform;
 	public T GetComponent<T>() => gameObject.GetComponent<T>();
 	public bool CompareTag(string tag) => gameObject.CompareTag(tag);
 
@@ -84,7 +83,7 @@ public class Rigidbody : Component
 
 	// 1 kg, pushed for one 0.02 s step.
 	public void AddForce(Vector3 force) => velocity += force * 0.02f;
-	public void MoveRotation(Quaternion rotation) => transform.eulerAngles = rotation.eulerAngles;
+	public void MoveRotation(Quaternion rotation) => gameObject.transform.eulerAngles = rotation.eulerAngles;
 }
 
 public class Collision { public GameObject gameObject; public ContactPoint[] contacts; }
