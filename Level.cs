@@ -1,4 +1,4 @@
-// The start: does Unity's part. Argument: the vehicle index the main menu sets.
+// The start: does Unity's part for the vehicle index given.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -15,7 +15,6 @@ public static class Level
 		Engine.objects.Clear();
 		MainMenuController.Vehicle_Index = vehicle;
 		(car = Vehicle("Car")).AddComponent<RCCCarControllerV2>();
-		car.AddComponent<Rigidbody>();
 		car.AddComponent<boundaryEect>().spark = new GameObject("Spark");
 		var rider = Child(bike = Vehicle("Bike"), "Rider");
 		for (int i = 0; i < 4; i++) Child(rider, "Bone");
@@ -35,7 +34,7 @@ public static class Level
 		(failZone = new GameObject("FailZone")).AddComponent<levelFailed>();
 	}
 
-	static GameObject Vehicle(string tag) => new GameObject(tag) { tag = tag }.AddComponent<Collider>().gameObject;
+	static GameObject Vehicle(string tag) => new GameObject(tag) { tag = tag }.AddComponent<Collider>().gameObject.AddComponent<Rigidbody>().gameObject;
 
 	static GameObject Child(GameObject parent, string name) => new GameObject(name) { transform = { parent = parent.transform } };
 

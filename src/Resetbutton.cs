@@ -32,6 +32,7 @@ public class Resetbutton : MonoBehaviour
         // The two-second button lockout starts before the car is moved, so taps during that window
         // do nothing.
         StartCoroutine(RestButtonCorutine());
+        if (MRigbody == null) MRigbody = GameObject.FindWithTag("Car") ?? GameObject.FindWithTag("Bike");
         MRigbody.transform.position = new Vector3(MRigbody.transform.position.x, MRigbody.transform.position.y + 3, MRigbody.transform.position.z);
         MRigbody.GetComponent<Rigidbody>().AddForce(Vector3.up * 500000f);
         MRigbody.GetComponent<Rigidbody>().MoveRotation(Quaternion.Euler(0, MRigbody.transform.eulerAngles.y, 0));

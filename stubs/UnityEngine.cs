@@ -81,7 +81,6 @@ public class Rigidbody : Component
 {
 	public Vector3 velocity;
 
-	// 1 kg, pushed for one 0.02 s step.
 	public void AddForce(Vector3 force) => velocity += force * 0.02f;
 	public void MoveRotation(Quaternion rotation) => gameObject.transform.eulerAngles = rotation.eulerAngles;
 }

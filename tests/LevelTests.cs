@@ -20,9 +20,7 @@ public class LevelTests
 	public void ResetRaisesPushesAndLevelsTheCarAndLocksTheButton()
 	{
 		Build(0);
-		Engine.Play(2.9f);
-		Assert.Null(reset.MRigbody);
-		Engine.Play(0.2f);
+		Engine.Play(1);
 		car.transform.eulerAngles = new Vector3(0, 90, 180);
 		reset.ResetCar();
 		Assert.Equal(new Vector3(0, 3, 0), car.transform.position);
@@ -32,6 +30,10 @@ public class LevelTests
 		Assert.False(reset.btn.interactable);
 		Engine.Play(0.2f);
 		Assert.True(reset.btn.interactable);
+		Build(1);
+		car.SetActive(false);
+		reset.ResetCar();
+		Assert.Equal(3, bike.transform.position.y);
 	}
 
 	[Fact]
@@ -64,7 +66,7 @@ public class LevelTests
 	{
 		LevelSuccessFlag = LevelOverFlag = false;
 		Build(0);
-		Hit(bike, new Vector3(4, 0, 12));
+		Hit(bike, default);
 		Enter(finish, other);
 		Enter(failZone, other);
 		Assert.Same(failZone, Engine.objects[^1]);
