@@ -15,7 +15,7 @@ public static class Level
 		Engine.objects.Clear();
 		MainMenuController.Vehicle_Index = vehicle;
 		(car = Vehicle("Car")).AddComponent<RCCCarControllerV2>();
-		car.AddComponent<boundaryEect>().spark = new GameObject("Spark");
+		car.AddComponent<boundaryEffect>().spark = new GameObject("Spark");
 		var rider = Child(bike = Vehicle("Bike"), "Rider");
 		for (int i = 0; i < 4; i++) Child(rider, "Bone");
 		Child(Child(rider.transform.GetChild(3).gameObject, "Neck"), "Head");

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class boundaryEect : MonoBehaviour
+public class boundaryEffect : MonoBehaviour
 {
     public GameObject spark;
     // Start is called before the first frame update
