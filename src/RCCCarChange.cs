@@ -47,7 +47,7 @@ public class RCCCarChange : MonoBehaviour {
 
 		// A vehicle tagged neither "Car" nor "Bike" leaves all controls and the camera as the
 		// scene set them.
-		if (GetComponent<GamPlayController> ().Players [MainMenuController.Vehicle_Index].gameObject.tag == "Car") {
+		if (GetComponent<GamPlayController> ().Players [MainMenuController.Vehicle_Index].tag == "Car") {
 			foreach (GameObject obj in carControls) {
 				obj.SetActive (true);
 			}

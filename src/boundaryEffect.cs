@@ -24,8 +24,7 @@ public class boundaryEffect : MonoBehaviour
             // Sparks spawn at the first contact point only, with no rotation, wherever the
             // boundary was hit.
             ContactPoint contact = col.contacts[0];
-            Vector3 myVar = contact.point;
-            Instantiate(spark, myVar, Quaternion.identity);
+            Instantiate(spark, contact.point, Quaternion.identity);
         }
     }
 

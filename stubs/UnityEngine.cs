@@ -25,7 +25,6 @@ public class GameObject : Object
 	public bool activeSelf = true;
 	public List<Component> components = new();
 	public Transform transform;
-	public GameObject gameObject => this;
 
 	public GameObject(string name)
 	{
