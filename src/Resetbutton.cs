@@ -12,7 +12,7 @@ public class Resetbutton : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        StartCoroutine(FindRigb());
+        StartCoroutine(FindCar());
     }
 
     // Update is called once per frame
@@ -20,7 +20,7 @@ public class Resetbutton : MonoBehaviour
     {
     }
 
-    IEnumerator FindRigb()
+    IEnumerator FindCar()
     {
         yield return new WaitForSeconds(3);
         // Takes the first object tagged "Car"; if none exists yet, MRigbody is set to null.
@@ -31,7 +31,7 @@ public class Resetbutton : MonoBehaviour
     {
         // The two-second button lockout starts before the car is moved, so taps during that window
         // do nothing.
-        StartCoroutine(RestButtonCorutine());
+        StartCoroutine(ResetButtonCoroutine());
         if (MRigbody == null) MRigbody = GameObject.FindWithTag("Car") ?? GameObject.FindWithTag("Bike");
         MRigbody.transform.position = new Vector3(MRigbody.transform.position.x, MRigbody.transform.position.y + 3, MRigbody.transform.position.z);
         MRigbody.GetComponent<Rigidbody>().AddForce(Vector3.up * 500000f);
@@ -39,7 +39,7 @@ public class Resetbutton : MonoBehaviour
         resetTime = 2.0f;
     }
     
-    IEnumerator RestButtonCorutine()
+    IEnumerator ResetButtonCoroutine()
     {
         btn.interactable = false;
         yield return new WaitForSeconds(2.0f);
