@@ -1,4 +1,4 @@
-// The start: does Unity's part for the vehicle index given.
+// Builds and plays the level for the vehicle index given, doing Unity's part.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,4 +1,4 @@
-// Stand-in for the parts of Unity that the scripts call; Engine plays the level for the start.
+// Stand-in for the parts of Unity that the scripts call; Engine plays the level.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
